@@ -9,7 +9,7 @@ using GameObject = UnityEngine.GameObject;
 
 namespace hammernew
 {
-	[BepInPlugin("talmerel.inscryption.hammernew", "hammernew", "1.0.0")]
+	[BepInPlugin(PluginGuid, PluginName, PluginVersion)]
 	public class Plugin : BaseUnityPlugin
 	{
 
