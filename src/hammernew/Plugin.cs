@@ -48,7 +48,7 @@ namespace hammernew
 
 								// Fixed world pose for the slot in the cabin scene.
 								transform.eulerAngles = new Vector3(-90f, 0f, 0f);
-								(transform).transform.position = new Vector3(-2.937f, 6.093f, -3.047f);
+								transform.position = new Vector3(-2.937f, 6.093f, -3.047f);
 
 								Part3ItemsManager.Instance.hammerSlot.InitializeHammer();
 
