@@ -78,7 +78,7 @@ namespace hammernew
         }
 		private void Awake()
 		{
-			Plugin.Log = base.Logger;
+			Log = Logger;
 			
 		}
 	}
